@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GamesceneController : MonoBehaviour
 {
-    private const string KEY_FLAG = "currentPlace";
+    private const string KEY_PLACE = "currentPlace";
     private const string KEY_BOOT = "firstBoot";
 
     public GameObject[] places;
@@ -43,7 +43,7 @@ public class GamesceneController : MonoBehaviour
         FlagController.Instance.loadFlag();
 
         // The saved index must be a valid index into places, or MovePlace throws.
-        currentPlace = PlayerPrefs.GetInt(KEY_FLAG, 0);
+        currentPlace = PlayerPrefs.GetInt(KEY_PLACE, 0);
         isFirstBoot = PlayerPrefs.GetInt(KEY_BOOT, 0);
 
         comController.closeComArea();
@@ -180,7 +180,7 @@ public class GamesceneController : MonoBehaviour
         places[_nextPlace].SendMessage("StartPlace");
         currentPlace = _nextPlace;
         // The place is saved on every move so the game resumes in this room.
-        PlayerPrefs.SetInt(KEY_FLAG, currentPlace);
+        PlayerPrefs.SetInt(KEY_PLACE, currentPlace);
         PlayerPrefs.Save();
     }
 
